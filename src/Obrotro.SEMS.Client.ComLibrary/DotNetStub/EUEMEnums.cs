@@ -1,0 +1,9 @@
+namespace Obrotro.Euem.Sems.ComLibrary
+{
+    public enum EUEMVDReconnectType
+    {
+        ReconnectByCgp = 1,
+        ReconnectByToken = 2,
+
+    }
+}
