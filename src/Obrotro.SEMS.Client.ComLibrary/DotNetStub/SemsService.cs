@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Obrotro.Euem.Sems.ComLibrary
 {
+    [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("2F059C35-77F9-4FB0-868E-A184C7750CD3")]
     public class SemsService : ISemsService
