@@ -7,6 +7,6 @@ namespace Obrotro.Euem.Sems.ComLibrary
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IClientStartupMetrics
     {
-        void RecordClientStartupTimes(Int32 sessionId, Int32 launchType, string launchTypeNme, Boolean isSharedSession, string applicationName, Int32[] valuePairs);
+        void RecordClientStartupTimes(Int32 sessionId, Int32 launchType, string launchTypeName, Boolean isSharedSession, string applicationName, Int32[] valuePairs);
     }
 }
